@@ -7,6 +7,11 @@ namespace WindowsFormsApp1
 {
     public partial class Form1 : Form
     {
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Runs the cleanup script, which deletes files, removes folders and recreates them. The
         /// work is done through cmd.exe on the UI thread.
@@ -163,15 +168,15 @@ Reg.exe add ""HKLM\SYSTEM\CurrentControlSet\Services\AFD\Parameters"" /v ""Dynam
 cls
 Reg.exe add ""HKLM\SYSTEM\CurrentControlSet\Services\AFD\Parameters"" /v ""KeepAliveInterval"" /t REG_DWORD /d ""1"" /f
 cls
-Reg.exe add ""HKLM\SYSTEM\ControlControlSet\Services\Dnscache\Parameters"" /v ""NegativeSOACacheTime"" /t REG_DWORD /d ""0"" /f
+Reg.exe add ""HKLM\SYSTEM\CurrentControlSet\Services\Dnscache\Parameters"" /v ""NegativeSOACacheTime"" /t REG_DWORD /d ""0"" /f
 cls
-Reg.exe add ""HKLM\SYSTEM\ControlControlSet\Services\Dnscache\Parameters"" /v ""NetFailureCacheTime"" /t REG_DWORD /d ""0"" /f
+Reg.exe add ""HKLM\SYSTEM\CurrentControlSet\Services\Dnscache\Parameters"" /v ""NetFailureCacheTime"" /t REG_DWORD /d ""0"" /f
 cls
-Reg.exe add ""HKLM\SYSTEM\ControlControlSet\Services\Dnscache\Parameters"" /v ""MaxCacheEntryTtlLimit"" /t REG_DWORD /d ""10800"" /f
+Reg.exe add ""HKLM\SYSTEM\CurrentControlSet\Services\Dnscache\Parameters"" /v ""MaxCacheEntryTtlLimit"" /t REG_DWORD /d ""10800"" /f
 cls
-Reg.exe add ""HKLM\SYSTEM\ControlControlSet\Services\Dnscache\Parameters"" /v ""MaxCacheTtl"" /t REG_DWORD /d ""10800"" /f
+Reg.exe add ""HKLM\SYSTEM\CurrentControlSet\Services\Dnscache\Parameters"" /v ""MaxCacheTtl"" /t REG_DWORD /d ""10800"" /f
 cls
-Reg.exe add ""HKLM\SYSTEM\ControlControlSet\Services\Dnscache\Parameters"" /v ""MaxNegativeCacheTtl"" /t REG_DWORD /d ""0"" /f
+Reg.exe add ""HKLM\SYSTEM\CurrentControlSet\Services\Dnscache\Parameters"" /v ""MaxNegativeCacheTtl"" /t REG_DWORD /d ""0"" /f
 cls
 
 netsh int tcp set global rsc=enabled
