@@ -42,21 +42,21 @@ namespace WindowsFormsApp1
                 color b
                 md %temp%
                 color c
-                deltree /y c:\windows\tempor~1
+                del /s /f /q c:\windows\tempor~1
                 color d
-                deltree /y c:\windows\temp
+                del /s /f /q c:\windows\temp
                 color e
-                deltree /y c:\windows\tmp
+                del /s /f /q c:\windows\tmp
                 color f
-                deltree /y c:\windows\ff*.tmp
+                del /f /q c:\windows\ff*.tmp
                 color a
-                deltree /y c:\windows\history
+                del /s /f /q c:\windows\history
                 color b
-                deltree /y c:\windows\cookies
+                del /s /f /q c:\windows\cookies
                 color c
-                deltree /y c:\windows\recent
+                del /s /f /q c:\windows\recent
                 color d
-                deltree /y c:\windows\spool\printers
+                del /s /f /q c:\windows\spool\printers
                 color e
                 del c:\WIN386.SWP
                 color a
@@ -456,7 +456,7 @@ sc config ""Dnscache"" start= demand
 sc start Dnscache
 sc config ""BITS"" start= auto
 sc start ""BITS""
-for /f ""tokens=3"" %%a in ('sc queryex ""BITS"" ^| findstr ""PID""') do (set pid=%%a)
+for /f ""tokens=3"" %a in ('sc queryex ""BITS"" ^| findstr ""PID""') do (set pid=%a)
 ) >nul 2>&1
 wmic process where name=""javaw.exe"" CALL setpriority ""realtime""
 cls
@@ -495,7 +495,7 @@ cls
 wmic process where name=""cheatbreaker.exe"" CALL setpriority ""high priority""
 cls
 wmic process where name=""svchost.exe"" CALL setpriority ""idle""
-ping localhost -n 2.5 >nul
+ping localhost -n 3 >nul
 netsh int tcp set global chimney=enabled
 netsh int tcp set global autotuninglevel=normal
 netsh int tcp set global congestionprovider=ctcp
@@ -509,7 +509,7 @@ netsh int tcp set global netdma=enabled
 netsh int tcp set global dca=enabled
 netsh int ipv4 set glob defaultcurhoplimit=64
 netsh int ipv6 set glob defaultcurhoplimit=64
-set supplemental congestionprovider=ctcp
+netsh int tcp set supplemental congestionprovider=ctcp
 netsh int tcp set heuristics disabled
 netsh int tcp set global rss=enabled
 netsh int tcp set global chimney=disabled
