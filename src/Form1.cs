@@ -23,7 +23,7 @@ namespace WindowsFormsApp1
             // commands from being echoed. The color lines only change the console colors between
             // steps. Lines that fail, for example on a path that does not exist, are passed over
             // and the next line runs.
-            string xlol = @"
+            string script = @"
                 @echo off
                 color a
                 del /s /f /q c:\windows\temp\*.*
@@ -79,7 +79,7 @@ namespace WindowsFormsApp1
             cmd.Start();
             // The whole script goes in as one write. The shell reads it line by line as if typed,
             // so a failing command does not stop the ones after it. Each later line still runs.
-            cmd.StandardInput.WriteLine(xlol);
+            cmd.StandardInput.WriteLine(script);
             cmd.StandardInput.Flush();
             // Closing standard input is what ends the shell: cmd.exe reads commands until end of
             // input and then exits, so without this line WaitForExit below would block forever.
@@ -120,7 +120,7 @@ namespace WindowsFormsApp1
             // service and priority changes need an elevated shell, and the shell here inherits the
             // rights of this application. Lines that are refused fail on their own, and the rest
             // keep going.
-            string xlol = @"
+            string script = @"
                 @echo off
                 color a
 netsh interface ipv4 set subinterface ""Ethernet"" mtu=1500 store=persistent
@@ -552,7 +552,7 @@ netsh int tcp set supplemental template=custom icw=8,5
             cmd.Start();
             // The script is long, and any error output goes to the shell's own console. No output
             // is captured here, so no result of any single command is seen by this code.
-            cmd.StandardInput.WriteLine(xlol);
+            cmd.StandardInput.WriteLine(script);
             cmd.StandardInput.Flush();
             cmd.StandardInput.Close();
             // The UI thread waits for the whole script, including any pauses inside it, before the
